@@ -464,5 +464,53 @@ namespace Borland
 			{
 			}
 		}
+
+		[TUnitName("Borland.Delphi.System")]
+		[AttributeUsageAttribute(AttributeTargets.Class)]
+		public class TUnitNameAttribute : Attribute
+		{
+			public readonly string UnitName;
+
+			public TUnitNameAttribute(string AUnitName)
+			{
+				UnitName = AUnitName;
+			}
+		}
+
+		[TUnitName("Borland.Delphi.System")]
+		[AttributeUsageAttribute(AttributeTargets.Class)]
+		public class TClassHelperAttribute : Attribute
+		{
+			public readonly Type HelpedClass;
+
+			public TClassHelperAttribute(Type AHelpedClass)
+			{
+				HelpedClass = AHelpedClass;
+			}
+		}
+
+		[TUnitName("Borland.Delphi.System")]
+		[AttributeUsageAttribute(AttributeTargets.Method)]
+		public class TMethodAttribute : Attribute
+		{
+			public readonly uint Flags;
+
+			public TMethodAttribute(uint AFlags)
+			{
+				Flags = AFlags;
+			}
+		}
+
+		[TUnitName("Borland.Delphi.System")]
+		[AttributeUsageAttribute(AttributeTargets.Parameter)]
+		public class TAliasTypeAttribute : Attribute
+		{
+			public readonly Type AliasType;
+
+			public TAliasTypeAttribute(Type AAliasType)
+			{
+				AliasType = AAliasType;
+			}
+		}
 	}
 }

@@ -28,4 +28,37 @@ namespace Borland.Delphi
 	public delegate void TVCLInitLocaleOverride();
 
 	public delegate void _FinalizeHandler();
+
+	/// <summary>
+	/// Base of the class helpers: FInstance is the object that a helper's instance methods work on.
+	/// </summary>
+	public class TClassHelperBase
+	{
+		public object FInstance;
+	}
+
+	/// <summary>
+	/// Stands for a class at run time; Borland.Delphi.Units.System.GetClassHandle keeps one per type.
+	/// </summary>
+	public class TMetaTypeHelperClass
+	{
+		private RuntimeTypeHandle FInstanceType;
+
+		public TMetaTypeHelperClass(RuntimeTypeHandle ATypeHandle)
+		{
+			SetInstanceType(ATypeHandle);
+		}
+
+		public void SetInstanceType(RuntimeTypeHandle ATypeHandle)
+		{
+			FInstanceType = ATypeHandle;
+		}
+	}
+
+	/// <summary>
+	/// The object that Borland.Delphi.Units.System.Initialization makes as SyncObject.
+	/// </summary>
+	public class TSyncObject
+	{
+	}
 }

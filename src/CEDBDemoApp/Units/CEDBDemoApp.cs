@@ -20,5 +20,11 @@ namespace CEDBDemoApp.Units
             // Blocks until the main form closes.
             Application.Run(new WinForm.TWinForm());
         }
+
+        [System.STAThread]
+        public static void Main()
+        {
+            runCEDBDemoApp();
+        }
     }
 }
