@@ -116,8 +116,12 @@ namespace CEDBDemoApp.Tests
         [Fact]
         public void BindTextBox2FollowsTheGridsCurrentRow()
         {
+            Click("Bind TextBox2");
+            Assert.Equal("TextBox2", textBox2.Text);
+
             Click("Create DataTable");
             Click("Button2");
+            Click("Bind TextBox2");
             Click("Bind TextBox2");
             Assert.Equal("Notebook", textBox2.Text);
 

@@ -135,7 +135,12 @@ namespace WinForm
 		
 		void Button4_Click(System.Object sender, EventArgs e)
 		{
-			((System.Windows.Forms.Control)TextBox2).DataBindings.Add(("Text"), DataSet1.Tables[("Table1")],("Description"));
+			// Binding waits for Button1 to create Table1, and a second click keeps the binding
+			// already made, as the same property cannot be bound twice.
+			if (DataSet1.Tables.Contains("Table1") && TextBox2.DataBindings["Text"] == null)
+			{
+				((System.Windows.Forms.Control)TextBox2).DataBindings.Add(("Text"), DataSet1.Tables[("Table1")],("Description"));
+			}
 		}
 		
 		void TWinForm_Load(System.Object sender, EventArgs e)
