@@ -107,10 +107,15 @@ namespace CEDBDemoApp.Tests
         [Fact]
         public void Button2ShowsTable1InTheGrid()
         {
+            // A row index set on a grid without a table fails, and must not block later setters.
+            Assert.ThrowsAny<Exception>(() => System.ComponentModel.TDataGridHelper.set_CurrentRowIndex(new DataGrid(), 1));
             Click("Create DataTable");
             Click("Button2");
             Assert.Equal(20, grid[2, 0]);
             Assert.Equal("Eraser", grid[2, 1]);
+
+            System.ComponentModel.TDataGridHelper.set_CurrentRowIndex(grid, 1);
+            Assert.Equal(1, grid.CurrentRowIndex);
         }
 
         [Fact]

@@ -76,10 +76,14 @@ namespace System.ComponentModel
       // skipped, not applied. This holds for every grid, not just Self.
       if (WindowsCE.tmpGrid == null) {
         // The grid goes into the shared field because the Put routine takes it by ref. It is
-        // cleared right after, so the next setter call sees null and runs.
+        // cleared right after, even when the Put routine throws, so the next setter call sees
+        // null and runs.
         WindowsCE.tmpGrid = Self;
-        WindowsCE.PutGridDataMember(ref WindowsCE.tmpGrid, Value);
-        WindowsCE.tmpGrid = null;
+        try {
+          WindowsCE.PutGridDataMember(ref WindowsCE.tmpGrid, Value);
+        } finally {
+          WindowsCE.tmpGrid = null;
+        }
       }
     }
 
@@ -93,8 +97,11 @@ namespace System.ComponentModel
     public static void set_AlternatingBackColor(DataGrid Self, [In] Color Value) {
       if (WindowsCE.tmpGrid == null) {
         WindowsCE.tmpGrid = Self;
-        WindowsCE.PutGridAlternatingBackColor(ref WindowsCE.tmpGrid, Value);
-        WindowsCE.tmpGrid = null;
+        try {
+          WindowsCE.PutGridAlternatingBackColor(ref WindowsCE.tmpGrid, Value);
+        } finally {
+          WindowsCE.tmpGrid = null;
+        }
       }
     }
     
@@ -186,8 +193,11 @@ namespace System.ComponentModel
     public static void set_CurrentRowIndex(DataGrid Self, [In] int Value) {
       if (WindowsCE.tmpGrid == null) {
         WindowsCE.tmpGrid = Self;
-        WindowsCE.PutGridCurrentRowIndex(ref WindowsCE.tmpGrid, Value);
-        WindowsCE.tmpGrid = null;
+        try {
+          WindowsCE.PutGridCurrentRowIndex(ref WindowsCE.tmpGrid, Value);
+        } finally {
+          WindowsCE.tmpGrid = null;
+        }
       }
     }
     
@@ -207,10 +217,13 @@ namespace System.ComponentModel
     public static void set_Location(DataGrid Self, [In] Point Value) {
       if (WindowsCE.tmpGrid == null) {
         WindowsCE.tmpGrid = Self;
-        // The Put routine takes the coordinates as two ints, so a Point of (10, 20) becomes X = 10
-        // and Y = 20.
-        WindowsCE.PutGridLocation(ref WindowsCE.tmpGrid, Value.X, Value.Y);
-        WindowsCE.tmpGrid = null;
+        try {
+          // The Put routine takes the coordinates as two ints, so a Point of (10, 20) becomes X = 10
+          // and Y = 20.
+          WindowsCE.PutGridLocation(ref WindowsCE.tmpGrid, Value.X, Value.Y);
+        } finally {
+          WindowsCE.tmpGrid = null;
+        }
       }
     }
     
@@ -218,8 +231,11 @@ namespace System.ComponentModel
     public static void set_Name(DataGrid Self, [In] string Value) {
       if (WindowsCE.tmpGrid == null) {
         WindowsCE.tmpGrid = Self;
-        WindowsCE.PutGridName(ref WindowsCE.tmpGrid, Value);
-        WindowsCE.tmpGrid = null;
+        try {
+          WindowsCE.PutGridName(ref WindowsCE.tmpGrid, Value);
+        } finally {
+          WindowsCE.tmpGrid = null;
+        }
       }
     }
     
@@ -227,8 +243,11 @@ namespace System.ComponentModel
     public static void set_RowHeadersVisible(DataGrid Self, [In] bool Value) {
       if (WindowsCE.tmpGrid == null) {
         WindowsCE.tmpGrid = Self;
-        WindowsCE.PutGridRowHeadersVisible(ref WindowsCE.tmpGrid, Value);
-        WindowsCE.tmpGrid = null;
+        try {
+          WindowsCE.PutGridRowHeadersVisible(ref WindowsCE.tmpGrid, Value);
+        } finally {
+          WindowsCE.tmpGrid = null;
+        }
       }
     }
     
@@ -277,8 +296,11 @@ namespace System.ComponentModel
     public static void set_CaptionBackColor(DataGrid Self, [In] Color Value) {
       if (WindowsCE.tmpGrid == null) {
         WindowsCE.tmpGrid = Self;
-        WindowsCE.PutGridCaptionBackColor(ref WindowsCE.tmpGrid, Value);
-        WindowsCE.tmpGrid = null;
+        try {
+          WindowsCE.PutGridCaptionBackColor(ref WindowsCE.tmpGrid, Value);
+        } finally {
+          WindowsCE.tmpGrid = null;
+        }
       }
     }
     
@@ -286,8 +308,11 @@ namespace System.ComponentModel
     public static void set_CaptionForeColor(DataGrid Self, [In] Color Value) {
       if (WindowsCE.tmpGrid == null) {
         WindowsCE.tmpGrid = Self;
-        WindowsCE.PutGridCaptionForeColor(ref WindowsCE.tmpGrid, Value);
-        WindowsCE.tmpGrid = null;
+        try {
+          WindowsCE.PutGridCaptionForeColor(ref WindowsCE.tmpGrid, Value);
+        } finally {
+          WindowsCE.tmpGrid = null;
+        }
       }
     }
     
@@ -309,8 +334,11 @@ namespace System.ComponentModel
     public static void set_BorderStyle(DataGrid Self, [In] BorderStyle Value) {
       if (WindowsCE.tmpGrid == null) {
         WindowsCE.tmpGrid = Self;
-        WindowsCE.PutGridBorderStyle(ref WindowsCE.tmpGrid, Value);
-        WindowsCE.tmpGrid = null;
+        try {
+          WindowsCE.PutGridBorderStyle(ref WindowsCE.tmpGrid, Value);
+        } finally {
+          WindowsCE.tmpGrid = null;
+        }
       }
     }
 
@@ -350,8 +378,11 @@ namespace System.ComponentModel
     public static void set_BackgroundColor(DataGrid Self, [In] Color Value) {
       if (WindowsCE.tmpGrid == null) {
         WindowsCE.tmpGrid = Self;
-        WindowsCE.PutGridBackgroundColor(ref WindowsCE.tmpGrid, Value);
-        WindowsCE.tmpGrid = null;
+        try {
+          WindowsCE.PutGridBackgroundColor(ref WindowsCE.tmpGrid, Value);
+        } finally {
+          WindowsCE.tmpGrid = null;
+        }
       }
     }
     
@@ -375,8 +406,11 @@ namespace System.ComponentModel
     public static void set_RowHeaderWidth(DataGrid Self, [In] int Value) {
       if (WindowsCE.tmpGrid == null) {
         WindowsCE.tmpGrid = Self;
-        WindowsCE.PutGridRowHeaderWidth(ref WindowsCE.tmpGrid, Value);
-        WindowsCE.tmpGrid = null;
+        try {
+          WindowsCE.PutGridRowHeaderWidth(ref WindowsCE.tmpGrid, Value);
+        } finally {
+          WindowsCE.tmpGrid = null;
+        }
       }
     }
 
