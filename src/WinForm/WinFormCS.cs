@@ -55,32 +55,32 @@ namespace WinForm
 			this.DataSet1.DataSetName = "NewDataSet";
 			this.DataSet1.Locale = new System.Globalization.CultureInfo("zh-TW");
 			Button1.Location = new Point(6, 9);
-			ControlHelper.set_Name((System.Windows.Forms.Control)Button1,("Button1"));
+			ControlHelper.set_Name(Button1, "Button1");
 			Button1.Size = new Size(147, 24);
-			ControlHelper.set_TabIndex((System.Windows.Forms.Control)Button1,(0));
-			Button1.Text = ("Create DataTable");
+			ControlHelper.set_TabIndex(Button1, 0);
+			Button1.Text = "Create DataTable";
 			Button1.Click += new System.EventHandler(Button1_Click);
 			Button3.Location = new Point(6, 39);
-			ControlHelper.set_Name((System.Windows.Forms.Control)Button3,("Button3"));
+			ControlHelper.set_Name(Button3, "Button3");
 			Button3.Size = new Size(84, 24);
-			ControlHelper.set_TabIndex((System.Windows.Forms.Control)Button3,(2));
-			Button3.Text = ("Find Data");
+			ControlHelper.set_TabIndex(Button3, 2);
+			Button3.Text = "Find Data";
 			Button3.Click += new System.EventHandler(Button3_Click);
 			TextBox1.Location = new Point(96, 39);
-			ControlHelper.set_Name((System.Windows.Forms.Control)TextBox1,("TextBox1"));
+			ControlHelper.set_Name(TextBox1, "TextBox1");
 			TextBox1.Size = new Size(147, 25);
-			ControlHelper.set_TabIndex((System.Windows.Forms.Control)TextBox1,(3));
-			TextBox1.Text = ("TextBox1");
+			ControlHelper.set_TabIndex(TextBox1, 3);
+			TextBox1.Text = "TextBox1";
 			TextBox2.Location = new Point(9, 96);
-			ControlHelper.set_Name((System.Windows.Forms.Control)TextBox2,("TextBox2"));
+			ControlHelper.set_Name(TextBox2, "TextBox2");
 			TextBox2.Size = new Size(171, 25);
-			ControlHelper.set_TabIndex((System.Windows.Forms.Control)TextBox2,(4));
-			TextBox2.Text = ("TextBox2");
+			ControlHelper.set_TabIndex(TextBox2, 4);
+			TextBox2.Text = "TextBox2";
 			Button4.Location = new Point(6, 69);
-			ControlHelper.set_Name((System.Windows.Forms.Control)Button4,("Button4"));
+			ControlHelper.set_Name(Button4, "Button4");
 			Button4.Size = new Size(117, 24);
-			ControlHelper.set_TabIndex((System.Windows.Forms.Control)Button4,(5));
-			Button4.Text = ("Bind TextBox2");
+			ControlHelper.set_TabIndex(Button4, 5);
+			Button4.Text = "Bind TextBox2";
 			Button4.Click += new System.EventHandler(Button4_Click);
 			TDataGridHelper.set_DataMember(this.DataGrid1, "");
 			this.DataGrid1.Font = System.Drawing.Units.Font.Create("細明體", 12f, FontStyle.Regular, GraphicsUnit.Point, 136);
@@ -91,23 +91,23 @@ namespace WinForm
 			DataGrid1.Size = new Size(231, 162);
 			TDataGridHelper.set_TabIndex(this.DataGrid1, 6);
 			Button2.Location = new Point(186, 96);
-			ControlHelper.set_Name((System.Windows.Forms.Control)Button2,("Button2"));
+			ControlHelper.set_Name(Button2, "Button2");
 			Button2.Size = new Size(54, 27);
-			ControlHelper.set_TabIndex((System.Windows.Forms.Control)Button2,(7));
-			Button2.Text = ("Button2");
+			ControlHelper.set_TabIndex(Button2, 7);
+			Button2.Text = "Button2";
 			Button2.Click += new System.EventHandler(Button2_Click);
 			this.AutoScaleBaseSize = new Size(8, 18);
 			base.ClientSize = new Size(247, 303);
-			base.Controls.Add((System.Windows.Forms.Control)Button2);
-			base.Controls.Add((System.Windows.Forms.Control)DataGrid1);
-			base.Controls.Add((System.Windows.Forms.Control)TextBox2);
-			base.Controls.Add((System.Windows.Forms.Control)TextBox1);
-			base.Controls.Add((System.Windows.Forms.Control)Button4);
-			base.Controls.Add((System.Windows.Forms.Control)Button3);
-			base.Controls.Add((System.Windows.Forms.Control)Button1);
+			base.Controls.Add(Button2);
+			base.Controls.Add(DataGrid1);
+			base.Controls.Add(TextBox2);
+			base.Controls.Add(TextBox1);
+			base.Controls.Add(Button4);
+			base.Controls.Add(Button3);
+			base.Controls.Add(Button1);
 			this.Font = System.Drawing.Units.Font.Create("細明體", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 136);
-			ControlHelper.set_Name((System.Windows.Forms.Control)this,("TWinForm"));
-			this.Text = ("WinForm");
+			ControlHelper.set_Name(this, "TWinForm");
+			this.Text = "WinForm";
 			this.Load += new System.EventHandler(TWinForm_Load);
 			ISupportInitializeHelper.EndInit(this.DataSet1);
 			ISupportInitializeHelper.EndInit(this.DataGrid1);
@@ -139,7 +139,7 @@ namespace WinForm
 			// already made, as the same property cannot be bound twice.
 			if (DataSet1.Tables.Contains("Table1") && TextBox2.DataBindings["Text"] == null)
 			{
-				((System.Windows.Forms.Control)TextBox2).DataBindings.Add(("Text"), DataSet1.Tables[("Table1")],("Description"));
+				TextBox2.DataBindings.Add("Text", DataSet1.Tables["Table1"], "Description");
 			}
 		}
 		
@@ -151,7 +151,7 @@ namespace WinForm
 		{
 			// Needs Button1 to have created Table1; otherwise the indexer returns null and the
 			// grid is left unbound.
-			DataGrid1.DataSource = DataSet1.Tables[("Table1")];
+			DataGrid1.DataSource = DataSet1.Tables["Table1"];
 		}
 		
 		protected override void Dispose(bool Disposing)
@@ -190,19 +190,19 @@ namespace WinForm
 			{
 				return;
 			}
-			DataTable myTable = DataSet1.Tables.Add(("Table1"));
-			myTable.Columns.Add(("Index"), typeof(int));
-			myTable.Columns[0].Unique =(true);
-			myTable.Columns[0].AutoIncrement =(true);
+			DataTable myTable = DataSet1.Tables.Add("Table1");
+			myTable.Columns.Add("Index", typeof(int));
+			myTable.Columns[0].Unique = true;
+			myTable.Columns[0].AutoIncrement = true;
 			// With step 10 and the default seed and step start of 0, rows added without an Index
 			// get 0, 10, 20 and so on.
-			myTable.Columns[0].AutoIncrementStep = (long)(10);
-			myTable.Columns.Add(("Description"), typeof(string));
+			myTable.Columns[0].AutoIncrementStep = 10;
+			myTable.Columns.Add("Description", typeof(string));
 			// Description values longer than 50 characters are rejected when set on a row.
 			myTable.Columns[1].MaxLength = 50;
-			PK[0] = myTable.Columns[("Index")];
+			PK[0] = myTable.Columns["Index"];
 			myTable.PrimaryKey = PK;
-			PK[0] = myTable.Columns[("Index")];
+			PK[0] = myTable.Columns["Index"];
 			myTable.PrimaryKey = PK;
 		}
 		
@@ -215,14 +215,14 @@ namespace WinForm
 			if (DataXML_IsLoad != true)
 			{
 				DataXML_IsLoad = true;
-				fileName =  GetExecutablePath() + ("\\Dataset.xml");
+				fileName = GetExecutablePath() + "\\Dataset.xml";
 				if (System.IO.File.Exists(fileName))
 				{
 					DataSet1.ReadXml(fileName);
 					// ReadXml can replace or rebuild the table schema from the file, so the
 					// primary key on Index is set again here; without it Rows.Find in
 					// FindDescription has no key to search by.
-					PK[0] = DataSet1.Tables["Table1"].Columns[("Index")];
+					PK[0] = DataSet1.Tables["Table1"].Columns["Index"];
 					DataSet1.Tables["Table1"].PrimaryKey = PK;
 				}
 			}
@@ -234,10 +234,10 @@ namespace WinForm
 			string result = "";
 			// Rows.Find needs a primary key on the table and matches on Index; a missing row gives
 			// null rather than an exception.
-			myRow = DataSet1.Tables[("Table1")].Rows.Find(aintIndex);
+			myRow = DataSet1.Tables["Table1"].Rows.Find(aintIndex);
 			if (myRow != null)
 			{
-				result = myRow[("Description")].ToString();
+				result = myRow["Description"].ToString();
 			}
 			return result;
 		}
@@ -299,7 +299,7 @@ namespace System.ComponentModel
 		{
 			// Reading Name here yields whatever this helper reports for an unsupported string
 			// property, not the control's real name.
-			string result = System.ComponentModel.Units.WindowsCE.NETCFDoesNotSupportReadingStringProperty(("Control.Name"));
+			string result = System.ComponentModel.Units.WindowsCE.NETCFDoesNotSupportReadingStringProperty("Control.Name");
 			return result;
 		}
 		
@@ -337,7 +337,7 @@ namespace System.ComponentModel
 		[TMethod(0x20)]
 		public static string get_AccessibleDescription(System.Windows.Forms.Control Self)
 		{
-			string result = System.ComponentModel.Units.WindowsCE.NETCFDoesNotSupportReadingStringProperty(("Control.AccessibleDescription"));
+			string result = System.ComponentModel.Units.WindowsCE.NETCFDoesNotSupportReadingStringProperty("Control.AccessibleDescription");
 			return result;
 		}
 		
