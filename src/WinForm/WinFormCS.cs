@@ -125,7 +125,7 @@ namespace WinForm
 		{
 			// Searching before LoadDataset has run could reach a table that does not exist yet, so
 			// the search waits for the load flag.
-			if (DataXML_IsLoad == true)
+			if (DataXML_IsLoad)
 			{
 				// Looks up Index 0, the first value the auto-increment column hands out; an absent
 				// row leaves the text box empty.
@@ -173,12 +173,9 @@ namespace WinForm
 		
 		public string GetExecutablePath()
 		{
-			string result;
 			// Uses the folder of the first module of this assembly, so Dataset.xml is looked for
 			// beside the executable rather than in the working directory.
-			string mePath= System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
-			result = mePath;
-			return result;
+			return System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
 		}
 		
 		public void CreateDataset()
@@ -202,8 +199,6 @@ namespace WinForm
 			myTable.Columns[1].MaxLength = 50;
 			PK[0] = myTable.Columns["Index"];
 			myTable.PrimaryKey = PK;
-			PK[0] = myTable.Columns["Index"];
-			myTable.PrimaryKey = PK;
 		}
 		
 		public void LoadDataset()
@@ -212,7 +207,7 @@ namespace WinForm
 			DataColumn[] PK = new DataColumn[1];
 			// The flag is set before the file check, so a missing Dataset.xml still counts as
 			// loaded and later clicks never retry the read.
-			if (DataXML_IsLoad != true)
+			if (!DataXML_IsLoad)
 			{
 				DataXML_IsLoad = true;
 				fileName = GetExecutablePath() + "\\Dataset.xml";
