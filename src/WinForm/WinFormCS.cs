@@ -390,19 +390,13 @@ namespace System.ComponentModel
 		[TMethod(0x81)]
 		public object GetTagInstance()
 		{
-			object result;
-			object LResult = get_Tag(FInstance as System.Windows.Forms.Control);
-			result = (object)LResult;
-			return result;
+			return get_Tag(FInstance as System.Windows.Forms.Control);
 		}
 		
 		[TMethod(0x81)]
 		public string GetAccessibleDescriptionInstance()
 		{
-			string result;
-			string LResult = get_AccessibleDescription(FInstance as System.Windows.Forms.Control);
-			result = (string)LResult;
-			return result;
+			return get_AccessibleDescription(FInstance as System.Windows.Forms.Control);
 		}
 		
 		[TMethod(0x81)]
@@ -414,10 +408,7 @@ namespace System.ComponentModel
 		[TMethod(0x81)]
 		public bool GetTabStopInstance()
 		{
-			bool result;
-			bool LResult = get_TabStop(FInstance as System.Windows.Forms.Control);
-			result = (bool)LResult;
-			return result;
+			return get_TabStop(FInstance as System.Windows.Forms.Control);
 		}
 		
 		[TMethod(0x81)]
@@ -429,10 +420,7 @@ namespace System.ComponentModel
 		[TMethod(0x81)]
 		public int GetTabIndexInstance()
 		{
-			int result;
-			int LResult = get_TabIndex(FInstance as System.Windows.Forms.Control);
-			result = (int)LResult;
-			return result;
+			return get_TabIndex(FInstance as System.Windows.Forms.Control);
 		}
 		
 		[TMethod(0x81)]
@@ -444,10 +432,7 @@ namespace System.ComponentModel
 		[TMethod(0x81)]
 		public string GetNameInstance()
 		{
-			string result;
-			string LResult = get_Name(FInstance as System.Windows.Forms.Control);
-			result = (string)LResult;
-			return result;
+			return get_Name(FInstance as System.Windows.Forms.Control);
 		}
 	}
 }
