@@ -39,8 +39,6 @@ namespace Borland.Delphi.Units
                 ResourceManagers = new Hashtable();
             }
 
-            string retValue = null;
-
             Assembly assembly = AType.Assembly;
 
             ResourceManager resource_manager = ResourceManagers[assembly] as ResourceManager;
@@ -61,11 +59,7 @@ namespace Borland.Delphi.Units
                 ResourceManagers = tmpTable;
             }
 
-            string str = resource_manager.GetString(ID);
-
-            retValue = str;
-
-            return retValue;
+            return resource_manager.GetString(ID);
         }
         
         internal static void InitMetaTypeMap()
@@ -99,10 +93,7 @@ namespace Borland.Delphi.Units
             if (retValue == null)
             {
                 Type class_type = Type.GetTypeFromHandle(ATypeHandle);
-                Type meta_type;
-
-
-                meta_type = class_type;
+                Type meta_type = class_type;
                 if (!meta_type.IsSubclassOf(typeof(TMetaTypeHelperClass)))
                 {
                     meta_type = meta_type.GetNestedType("@Meta" + meta_type.Name, 
@@ -194,7 +185,7 @@ namespace Borland.Delphi.Units
 		    int retValue = 0;
 		    if (Dest != null)
 		    {
-			    retValue = Dest?.Length ?? 0;
+			    retValue = Dest.Length;
 		    }
 
 		    return retValue;
@@ -264,7 +255,7 @@ namespace Borland.Delphi.Units
           new ushort[] { 31, 29, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31 } };
 		#endregion
 
-        #region public static fild
+        #region public static fields
 		public static Encoding AnsiEncoding;
 		public static int RandSeed = 0;
 		public static object SyncObject;
@@ -288,7 +279,7 @@ namespace Borland.Delphi.Units
         }
 		#endregion	
 
-        #region internal static fild
+        #region internal static fields
         internal static Hashtable ResourceManagers;
 
         internal static Thread LMainThread;
